@@ -4,6 +4,7 @@ using System.ServiceModel;
 
 using Think.Renmedor.WCS.API.Entities.Content;
 using Think.Renmedor.WCS.API.Entities.State;
+using Container = Think.Renmedor.WCS.API.Entities.Content.Container;
 
 namespace Think.Renmedor.WCS.API.Services
 {

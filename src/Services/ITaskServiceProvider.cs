@@ -15,6 +15,7 @@ namespace Think.Renmedor.WCS.API.Services
     /// Cancel and execute calls report success as a bool. GetStatus and GetGroupStatus return a
     /// Status value, which can be NotSupported (-1).
     /// </summary>
+    [ServiceContract]
     public interface ITaskServiceProvider : IService
     {
         /// <summary>

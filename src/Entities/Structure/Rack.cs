@@ -28,14 +28,13 @@ namespace Think.Renmedor.WCS.API.Entities.Structure
                 var level = Levels?.FirstOrDefault(x => x.Id == i);
                 if (level == null)
                 {
-                    // Enumerable.Range takes a start and a count, not an end. For example, MinSpan
-                    // 1 and MaxSpan 5 give spans 1 to 5, but MinSpan 2 and MaxSpan 5 give spans 2
-                    // to 6.
+                    // Enumerable.Range takes a start and a count, so the count is MaxSpan - MinSpan
+                    // + 1: spans MinSpan to MaxSpan, both included.
                     level = new Level
                     {
                         Id = i,
                         Spans = Enumerable
-                                  .Range(Dimensions.MinSpan, Dimensions.MaxSpan)
+                                  .Range(Dimensions.MinSpan, Dimensions.MaxSpan - Dimensions.MinSpan + 1)
                                   .Select(x => new Span { Id = x, Capacity = Dimensions.BinCapacity })
                                   .ToArray()
                     };

@@ -1,5 +1,6 @@
 #region Using Directives
 
+using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
 using Think.Renmedor.WCS.API.Configuration;
@@ -54,6 +55,11 @@ namespace Think.Renmedor.WCS.API.Tests
             Assert.Empty(config.GetParams(""));
             Assert.Empty(((PluginConfiguration)null).GetParams("Db"));
             Assert.Null(new PluginConfiguration().GetValue("Db"));
+
+            // A leaf built in code keeps a null Parameters list.
+            var built = new PluginConfiguration { Parameters = new List<Parameter> { new Parameter("Db", null, new List<Parameter> { new Parameter("Host", "localhost") }) } };
+            Assert.Null(built.GetValue("Db/Host/Name"));
+            Assert.Empty(built.GetParams("Db/Host/Name"));
         }
     }
 }

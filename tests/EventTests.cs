@@ -1,6 +1,8 @@
 #region Using Directives
 
 using System;
+using System.IO;
+using System.Runtime.Serialization;
 using Think.Renmedor.WCS.API.Entities.Events;
 using Think.Renmedor.WCS.API.Enums;
 using Xunit;
@@ -53,6 +55,15 @@ namespace Think.Renmedor.WCS.API.Tests
             foreach (var property in typeof(IEvent).GetProperties())
                 if (property.Name != nameof(IEvent.Diraction))
                     Assert.Equal(property.GetValue(typed), property.GetValue(back));
+
+            // A typed event goes through the data contract serializer and comes back whole.
+            var serializer = new DataContractSerializer(typeof(RobotEvent));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, typed);
+            stream.Position = 0;
+            var read = (RobotEvent)serializer.ReadObject(stream);
+            foreach (var property in typeof(IEvent).GetProperties())
+                Assert.Equal(property.GetValue(typed), property.GetValue(read));
         }
     }
 }

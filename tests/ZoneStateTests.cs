@@ -1,6 +1,8 @@
 #region Using Directives
 
+using System.IO;
 using System.Linq;
+using System.Xml.Serialization;
 using Think.Renmedor.WCS.API.Entities.Content;
 using Think.Renmedor.WCS.API.Entities.Helpers;
 using Think.Renmedor.WCS.API.Entities.State;
@@ -112,6 +114,11 @@ namespace Think.Renmedor.WCS.API.Tests
             Assert.True(workStation.CanAdd() && workStation.Add(new Container { Id = "C5" }));
             Assert.Equal("C5", Assert.Single(bin.Containers).Id);
             Assert.Equal("C5", Assert.Single(workStation.Containers).Id);
+
+            // Removing next to a null slot keeps the slot.
+            var mixed = new BinState { Capacity = 3, Containers = new[] { new Container { Id = "C6" }, null, new Container { Id = "C7" } } };
+            Assert.True(mixed.Remove("C6") && mixed.Remove(new Container { Id = "C7" }));
+            Assert.Null(Assert.Single(mixed.Containers));
         }
 
         [Fact]
@@ -164,6 +171,13 @@ namespace Think.Renmedor.WCS.API.Tests
             Assert.Equal("C1", Assert.Single(state.GetContainers("R1", 1, 2)).Id);
             Assert.Equal("C2", Assert.Single(state.GetContainers("WS1", 0, 0)).Id);
             Assert.Empty(state.GetContainers("R1", 2, 2));
+
+            // An empty workstation read back from XML has no Containers array.
+            var serializer = new XmlSerializer(typeof(ZoneState));
+            var text = new StringWriter();
+            serializer.Serialize(text, ZoneState.CreateEmpty(Layouts.BuildSmall()));
+            var read = (ZoneState)serializer.Deserialize(new StringReader(text.ToString()));
+            Assert.Empty(read.GetContainers("WS1", 0, 0));
         }
 
         #endregion Finding containers
@@ -175,7 +189,8 @@ namespace Think.Renmedor.WCS.API.Tests
         {
             var zone = Layouts.BuildSmall();
             IState stateService = new InMemoryStateService();
-            stateService.SetCurrentState("HAI1", new[] { Layouts.Entry("HAI1", "R1", 2, 2, "C1") });
+            // The empty workstation's entry comes without Containers, as when read back from XML.
+            stateService.SetCurrentState("HAI1", new[] { Layouts.Entry("HAI1", "R1", 2, 2, "C1"), new StateEntry { Zone = "HAI1", Rack = "WS1" } });
 
             var state = stateService.GetCurrentZoneState(zone);
 

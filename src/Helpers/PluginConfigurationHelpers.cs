@@ -19,9 +19,9 @@ namespace Think.Renmedor.WCS.API.Helpers
             {
                 var nextElement = path.Dequeue();
                 // Every match at a level is expanded, so duplicate names fan out into several
-                // results. The query is lazy and runs only when enumerated. A nested parameter
-                // whose Parameters is null then throws.
-                param = param.SelectMany(x => x.Parameters.Where(f => f.Name == nextElement));
+                // results. The query is lazy and runs only when enumerated. A leaf whose Parameters
+                // is null has no children to match.
+                param = param.SelectMany(x => x.Parameters?.Where(f => f.Name == nextElement) ?? new Parameter[0]);
             }
             if (param == null || !param.Any())
                 return new Parameter[0];

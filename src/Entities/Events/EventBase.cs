@@ -14,7 +14,7 @@ namespace Think.Renmedor.WCS.API.Entities.Events
     [DataContract]
     public abstract class EventBase<T> : BaseOrderEntity<Guid, T>, IEvent where T : struct, IConvertible
     {
-        [DataMember]
+        [IgnoreDataMember]
         public abstract EventDiraction Diraction { get; }
 
         public EventBase() { }
@@ -84,15 +84,16 @@ namespace Think.Renmedor.WCS.API.Entities.Events
         #region Read-Only Properties
 
         /// <summary>
-        /// Serialized but has no setter, so it is output only.
+        /// Not serialized: it has no setter and follows from T, as Diraction follows from the
+        /// subclass and TypeValue from Type.
         /// </summary>
-        [DataMember]
+        [IgnoreDataMember]
         public Type TypeDefinition => typeof(T);
 
         /// <summary>
         /// The enum converted to its integer, e.g. a member with value 3 gives 3.
         /// </summary>
-        [DataMember]
+        [IgnoreDataMember]
         public int TypeValue => Convert.ToInt32(this.Type);
 
         #endregion Read-Only Properties

@@ -30,9 +30,9 @@ namespace Think.Renmedor.WCS.API.Entities.Helpers
 
         public static IEnumerable<Container> GetContainers(this ZoneState zoneState, string rackId, int level, int bin)
         {
-            // Rebuilds all entries on every call; an empty workstation adds a null Containers
-            // entry, so level 0, bin 0 with a workstation id can throw in SelectMany.
-            return zoneState.ToStateEntries().Where(x => x.Rack == rackId && x.Level == level && x.Bin == bin).SelectMany(x => x.Containers);
+            // Rebuilds all entries on every call; an empty workstation may add a null Containers
+            // entry, which gives no containers.
+            return zoneState.ToStateEntries().Where(x => x.Rack == rackId && x.Level == level && x.Bin == bin).SelectMany(x => x.Containers ?? Container.EmptyArray);
         }
 
         public static IEnumerable<StateEntry> FindByContainerId(this ZoneState zoneState, string containerId)

@@ -29,11 +29,10 @@ namespace Think.Renmedor.WCS.API.Entities.State
         public virtual int Capacity { get; set; }
 
         /// <summary>
-        /// Null entries still count as content here, so an array that holds only nulls is not
-        /// empty.
+        /// Null entries are not content, so an array that holds only nulls is empty.
         /// </summary>
         [XmlIgnore]
-        public bool IsEmpty => Containers == null || !Containers.Any();
+        public bool IsEmpty => Containers == null || !Containers.Any(x => x != null);
 
         /// <summary>
         /// Create a new empty state container based upon the provider bin
@@ -53,8 +52,7 @@ namespace Think.Renmedor.WCS.API.Entities.State
         /// </summary>
         /// <returns>Returns true if the bin can accept another container</returns>
         public bool CanAdd() =>
-            Containers == null || Containers.Length < Capacity
-            || (Containers.Length == Capacity && Containers.Any(x => x == null));
+            Containers == null ? Capacity > 0 : Containers.Count(x => x != null) < Capacity;
 
         /// <summary>
         /// Validates if a container can be removed from this state container
@@ -101,12 +99,11 @@ namespace Think.Renmedor.WCS.API.Entities.State
         /// <returns>Returns true if the container could be removed</returns>
         public bool Remove(Container c)
         {
-            // Matches by Id and removes every container with that Id. A null entry in the array
-            // makes x.Id throw.
+            // Matches by Id and removes every container with that Id; null entries are kept.
             if (c != null && Containers != null &&
-                Containers.Any(x => x.Id == c.Id))
+                Containers.Any(x => x != null && x.Id == c.Id))
             {
-                Containers = Containers.Where(x => x.Id != c.Id).ToArray();
+                Containers = Containers.Where(x => x == null || x.Id != c.Id).ToArray();
                 return true;
             }
             return false;

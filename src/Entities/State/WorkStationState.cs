@@ -37,7 +37,7 @@ namespace Think.Renmedor.WCS.API.Entities.State
         #region Read-Only Properties
 
         [XmlIgnore]
-        public bool IsEmpty => this.Containers == null || !this.Containers.Any();
+        public bool IsEmpty => this.Containers == null || !this.Containers.Any(x => x != null);
 
         #endregion Read-Only Properties
 
@@ -65,13 +65,11 @@ namespace Think.Renmedor.WCS.API.Entities.State
 
         public bool CanAdd()
         {
-            // A null array or one shorter than Capacity has room; a null array counts as room even
-            // when Capacity is zero.
-            if (Containers == null || Containers.Length < Capacity)
-                return true;
-            // A full-length array still has room if a slot is null, e.g. Capacity 2 with [A,
-            // null].
-            return Containers.Length == Capacity && Containers.Any(x => x == null);
+            // A null array has room when Capacity is above zero, as in Add.
+            if (Containers == null)
+                return Capacity > 0;
+            // Null slots are room, e.g. Capacity 2 with [A, null]: only real containers count.
+            return Containers.Count(x => x != null) < Capacity;
         }
 
         public bool CanRemove()

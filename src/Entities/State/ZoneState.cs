@@ -71,7 +71,7 @@ namespace Think.Renmedor.WCS.API.Entities.State
         {
             foreach (StateEntry entry in entries.Where(x => x.Zone == this.Id))
             {
-                foreach (Container cnt in entry.Containers)
+                foreach (Container cnt in entry.Containers ?? Container.EmptyArray)
                 {
                     if (!this.Add(entry.Rack, entry.Level, entry.Bin, cnt))
                         return false;

@@ -50,12 +50,12 @@ namespace Think.Renmedor.WCS.API.Entities.State
         /// Converts to a Location: Zone goes to MHA and Bin goes to Span. The Containers are not
         /// carried over.
         /// </summary>
-        public static implicit operator Location(StateEntry cse) => new Location
+        public static implicit operator Location(StateEntry entry) => new Location
         {
-            MHA = cse.Zone,
-            Rack = cse.Rack,
-            Level = cse.Level,
-            Span = cse.Bin
+            MHA = entry.Zone,
+            Rack = entry.Rack,
+            Level = entry.Level,
+            Span = entry.Bin
         };
     }
 }

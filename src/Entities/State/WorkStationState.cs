@@ -93,11 +93,11 @@ namespace Think.Renmedor.WCS.API.Entities.State
             {
                 // Null slots are dropped first, so a successful add also compacts the array: [A,
                 // null] plus B becomes [A, B].
-                List<Container> cnts = Containers.Where(x => x != null).ToList();
-                if (cnts.Count < Capacity)
+                List<Container> list = Containers.Where(x => x != null).ToList();
+                if (list.Count < Capacity)
                 {
-                    cnts.Add(c);
-                    Containers = cnts.ToArray();
+                    list.Add(c);
+                    Containers = list.ToArray();
                     return true;
                 }
             }

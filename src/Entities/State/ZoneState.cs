@@ -71,9 +71,9 @@ namespace Think.Renmedor.WCS.API.Entities.State
         {
             foreach (StateEntry entry in entries.Where(x => x.Zone == this.Id))
             {
-                foreach (Container cnt in entry.Containers ?? Container.EmptyArray)
+                foreach (Container container in entry.Containers ?? Container.EmptyArray)
                 {
-                    if (!this.Add(entry.Rack, entry.Level, entry.Bin, cnt))
+                    if (!this.Add(entry.Rack, entry.Level, entry.Bin, container))
                         return false;
                 }
             }
@@ -83,34 +83,34 @@ namespace Think.Renmedor.WCS.API.Entities.State
         public IEnumerable<StateEntry> ToStateEntries()
         {
             // Only bins that hold at least one container produce an entry.
-            var items = (
+            var binEntries = (
                     from r in Racks
                     from l in r.Levels
-                    from bns in l.Bins
+                    from b in l.Bins
                     select new StateEntry
                     {
                         Zone = this.Id,
                         Rack = r.Id,
                         Level = l.Id,
-                        Bin = bns.Id,
-                        Containers = bns.Containers
+                        Bin = b.Id,
+                        Containers = b.Containers
                     }
                 ).Where(x => x.Containers != null && x.Containers.Any());
 
             // Workstations are encoded as rack id with level 0 and bin 0, matching the lookups
             // below; unlike bins, they are emitted even when empty.
-            var items2 = from w in WorkStations
-                         select new StateEntry
-                         {
-                             Zone = this.Id,
-                             Rack = w.Id,
-                             Level = 0,
-                             Bin = 0,
-                             Containers = w.Containers
-                         };
+            var workStationEntries = from w in WorkStations
+                                     select new StateEntry
+                                     {
+                                         Zone = this.Id,
+                                         Rack = w.Id,
+                                         Level = 0,
+                                         Bin = 0,
+                                         Containers = w.Containers
+                                     };
 
             // Union removes duplicates using the equality StateEntry defines.
-            return items.Union(items2);
+            return binEntries.Union(workStationEntries);
         }
 
         #region Add-Remove-Get using a Location
